@@ -88,11 +88,10 @@ namespace Sage.MINOVIO.ApplicationAccessor
                     string[] tokens = line.Trim().Split(splitter);
                     int i = 0;
 
-                    // The first word is the abbreviation and the second starts the full name, so a
-                    // line with only one word throws IndexOutOfRangeException here and the static
-                    // constructor fails.
+                    // The first word is the abbreviation and the second starts the full name; a
+                    // line with only one word gets an empty full name.
                     app.FieldApplicationAbbreviation = NextNonEmpty(tokens, ref i);
-                    System.Text.StringBuilder fullNameBuilder = new System.Text.StringBuilder(NextNonEmpty(tokens, ref i));
+                    System.Text.StringBuilder fullNameBuilder = new System.Text.StringBuilder(i < tokens.Length ? NextNonEmpty(tokens, ref i) : string.Empty);
                     while (i < tokens.Length)
                     {
                         // Trailing tokens are never empty after Trim, so this always lands on a

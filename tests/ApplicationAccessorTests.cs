@@ -24,7 +24,8 @@ namespace Sage.MINOVIO.ApplicationAccessor.Tests
                 "\n" +
                 "STEPS Steps NOSHOW Manager NO_EIS USE_RLS IN_PARTIAL_WSI\n" +
                 "   \t \n" +
-                "TIMECARD Time Card Second\n");
+                "TIMECARD Time Card Second\n" +
+                "LQE\n");
             Environment.SetEnvironmentVariable("ACCOUNTING_MISCELLANEOUS_FOLDER", folder);
         }
 
@@ -39,9 +40,10 @@ namespace Sage.MINOVIO.ApplicationAccessor.Tests
         [Fact]
         public void Applications_HoldsEveryNonBlankLineInFileOrder()
         {
-            Assert.Equal(4, ApplicationAccessor.Applications.Count);
-            Assert.Equal(new[] { "TIMECARD", "BATCHREC", "STEPS", "TIMECARD" },
-                new[] { Entry(0), Entry(1), Entry(2), Entry(3) }.Select(a => a.FieldApplicationAbbreviation));
+            Assert.Equal(5, ApplicationAccessor.Applications.Count);
+            Assert.Equal(new[] { "TIMECARD", "BATCHREC", "STEPS", "TIMECARD", "LQE" },
+                new[] { Entry(0), Entry(1), Entry(2), Entry(3), Entry(4) }.Select(a => a.FieldApplicationAbbreviation));
+            Assert.Equal(string.Empty, Entry(4).ApplicationFullName);
             Assert.Equal("Time Card", Entry(0).ApplicationFullName);
             Assert.True(Entry(0).Updates);
             Assert.False(Entry(0).NoShow || Entry(0).BatchTotals || Entry(0).NoEis || Entry(0).UseRLS || Entry(0).InPartialWSI);
@@ -75,8 +77,8 @@ namespace Sage.MINOVIO.ApplicationAccessor.Tests
         {
             IApplicationAccessor accessor = new ApplicationAccessorWrapper();
 
-            Assert.Equal(4, accessor.ApplicationCount);
-            Assert.Equal(4, accessor.ActiveApplicationCount);
+            Assert.Equal(5, accessor.ApplicationCount);
+            Assert.Equal(5, accessor.ActiveApplicationCount);
             Assert.Same(Entry(1), accessor.getApplication(1));
             Assert.Same(ApplicationAccessor.ActiveApplications[2], accessor.getActiveApplication(2));
             Assert.True(accessor.IsApplicationInstalled("timecard"));
