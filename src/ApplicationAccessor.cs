@@ -1,4 +1,3 @@
-using System.Globalization;
 using System.IO;
 using Sage.Configuration;
 using System.Collections;
@@ -54,7 +53,6 @@ namespace Sage.MINOVIO.ApplicationAccessor
             }
             catch (System.Exception ex)
             {
-                string errMsg = string.Format(CultureInfo.CurrentCulture, Strings.FillApplicationAccessorErrorFormat, ex);
                 EventLogger.LogException(ex);
                 throw ex;
             }
