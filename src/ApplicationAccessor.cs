@@ -191,13 +191,13 @@ namespace Sage.MINOVIO.ApplicationAccessor
 
             // The loop does not stop on a match, so with duplicate abbreviations the last matching
             // line wins.
-            foreach(IApplication s in _applications)
+            foreach(IApplication app in _applications)
             {
                 // Case-insensitive compare; a null argument matches no entry whose abbreviation is
                 // non-null.
-                if(string.Compare(s.FieldApplicationAbbreviation,appAbbreviation, true) == 0)
+                if(string.Compare(app.FieldApplicationAbbreviation,appAbbreviation, true) == 0)
                 {
-                    result = s;
+                    result = app;
                 }
             }
             return result;
